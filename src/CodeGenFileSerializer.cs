@@ -10,7 +10,7 @@ namespace CodeGenGUI
         {
             var serializer = GetSerializer();
             // Content is raw Deflate without a gzip header.
-            using (var fs = new FileStream(filename, FileMode.Open))
+            using (var fs = new FileStream(filename, FileMode.Open, FileAccess.Read))
             using (var ds = new DeflateStream(fs, CompressionMode.Decompress))
             {
                 return serializer.Deserialize(ds) as CodeGenFile;
