@@ -31,8 +31,7 @@ namespace CodeGenGUI
 
         private static XmlSerializer GetSerializer()
         {
-            var xs = new XmlSerializer(typeof(CodeGenFile));
-            return xs;
+            return new XmlSerializer(typeof(CodeGenFile));
         }
     }
 }
